@@ -1,0 +1,86 @@
+using Autodesk.Revit.DB;
+
+using BrideTor.ElementUtils;
+using BrideTor.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
+using BrideTor.Revit.FramingExtensions4D.Resources.ML;
+using BrideTor.WorkshopDrawings.Assembly.Log;
+using static BrideTor.Revit.FramingExtensions4D.Resources.ML.SmartAssembliesML;
+
+namespace BrideTor.Revit.FramingExtensions4D.Classes.WorkShop;
+
+public class ViewConfigItem
+{
+  public bool SetViewName( View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true )
+  {
+    try
+    {
+      // Nothing is renamed and true is returned when the view is null or prefix plus name is
+      // blank.
+      if( view != null && !string.IsNullOrWhiteSpace(viewNamePrefix + name) )
+      {
+        if( tryToSetOtherNameIfFailedToSetPassedOne == true )
+        {
+          string string_original = name;
+          string string_changed = string_original;
+          // Trailing digits are stripped so "Plan 3" retries as "Plan 1", "Plan 2" rather than
+          // "Plan 31"; the Length > 1 check keeps at least one character.
+          while( string_changed.Length > 1 && char.IsDigit(string_changed[string_changed.Length - 1]) == true )
+          {
+            string_changed = string_changed.Substring(0, string_changed.Length - 1);
+          }
+
+          // At most 50 attempts; the loop stops early once the view reports the requested name.
+          for( int string_digit = 1; string_digit <= 50; string_digit++ )
+          {
+            try
+            {
+              view.SetViewName(viewNamePrefix + string_original);
+
+              /// Если такого имени не существует.
+              if( view.GetViewName() == viewNamePrefix + string_original )
+              {
+                break;
+              }
+              else
+              {
+                /// если уже существует, пробуем добавить пробел к имени
+                if( string_changed[string_changed.Length - 1] != ' ' )
+                {
+                  string_changed += " ";
+                }
+
+                string_original = string_changed + string_digit;
+              }
+            }
+            /// Не удалось задать имя из за недопустимых символов.
+            catch
+            {
+              // A rejected name restarts from the untouched name plus the counter, skipping the
+              // digit stripping and added space.
+              string_original = name + string_digit;
+            }
+          }
+        }
+        else
+        {
+          view.SetViewName(viewNamePrefix + name);
+        }
+
+        /// Если имя вида не записано в параметр, значит произошла ошибка
+        if( view.GetViewName() != viewNamePrefix + name )
+        {
+          if( addErrorsToLog == true )
+          {
+            AssemblyErrorLoger.Log(ReportItemType.Warning, view, string.Format(GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+          }
+          return false;
+        }
+      }
+    }
+    catch
+    {
+    }
+
+    return true;
+  }
+}

@@ -1,0 +1,28 @@
+using Ac.Mui;
+using BrideTor.CommonControls.UI.TreeConfiguration.Classes;
+
+namespace BrideTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    /// <summary>
+    /// L outer corner with outer sheathing. The picture name matches the V tab; only the folder
+    /// differs.
+    /// </summary>
+    public class LOuterCornerOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public LOuterCornerOuterTabProvider() : base()
+        {
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString($"globalCaptionOuterOutterSheating");
+            BaseImagePath = @"pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\L\Outer-Corner-Outer-Sheating\";
+            BaseImageName = "LConnectionTree_Tab3";
+            SetDefaultImages();
+        }
+        public bool IsModification { get; set; } = false;
+        /// <summary>
+        /// Empty; nothing in this method refreshes the pictures.
+        /// </summary>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}
