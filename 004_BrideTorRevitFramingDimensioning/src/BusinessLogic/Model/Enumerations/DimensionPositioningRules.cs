@@ -1,0 +1,7 @@
+namespace BrideTor.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
+
+public enum DimensionPositioningRules
+{
+    TogetherWithLogicalPositioning,
+    SplitByElements
+}

@@ -1,0 +1,5 @@
+namespace BrideTor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

@@ -1,0 +1,5 @@
+namespace BrideTor.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
