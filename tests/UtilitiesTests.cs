@@ -126,6 +126,8 @@ namespace BrideTor.Tests
                 Assert.True(Directory.Exists(Path.Combine(appData.Root, "BrideTor", "Tools")));
                 Assert.Equal(Path.Combine(appData.Root, "BrideTor", "Tools", "a.xml"), path.Replace('\\', '/'));
 
+                Assert.EndsWith("a_b.xml", GetFileName("a:b.xml", FileExistsAction.None));
+
                 File.WriteAllText(path, "x");
                 Assert.Equal(path, GetFileName("a.xml", FileExistsAction.None));
                 Assert.True(File.Exists(path));

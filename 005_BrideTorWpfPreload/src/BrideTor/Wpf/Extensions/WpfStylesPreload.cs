@@ -1,0 +1,9 @@
+namespace BrideTor.Wpf.Extensions
+{
+    /// <summary>
+    /// Created by the preloader so that this library loads at startup.
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}

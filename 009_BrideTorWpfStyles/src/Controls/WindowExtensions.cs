@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Interop;
+
+namespace BrideTor.Wpf.Styles.Controls;
+
+public static class WindowExtensions
+{
+    private const int GWL_STYLE = -16;
+    private const int WS_MAXIMIZEBOX = 0x10000;
+    private const int WS_MINIMIZEBOX = 0x20000;
+
+    [DllImport("user32.dll")]
+    private static extern int GetWindowLong(IntPtr hWnd, int nIndex);
+
+    [DllImport("user32.dll")]
+    private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
+
+    /// <summary>
+    /// Clears the window's minimize and maximize style bits; needs the window's handle, so call it
+    /// from SourceInitialized on.
+    /// </summary>
+    public static void HideMinimizeAndMaximizeButtons(this Window window)
+    {
+        var hwnd = new WindowInteropHelper(window).Handle;
+        SetWindowLong(hwnd, GWL_STYLE, GetWindowLong(hwnd, GWL_STYLE) & ~WS_MAXIMIZEBOX & ~WS_MINIMIZEBOX);
+    }
+}

@@ -1,0 +1,8 @@
+namespace BrideTor.Wpf.Styles;
+
+/// <summary>
+/// The light theme's resources.
+/// </summary>
+public class LightTheme : IThemeResources
+{
+}

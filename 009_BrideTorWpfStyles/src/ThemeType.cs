@@ -1,0 +1,7 @@
+namespace BrideTor.Wpf.Styles;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}
