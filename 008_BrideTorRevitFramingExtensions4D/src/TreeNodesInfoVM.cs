@@ -4,7 +4,6 @@ using BrideTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using BrideTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using BrideTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using BrideTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
-using BrideTor.Revit.FramingExtensions4D.Classes.Mark;
 using BrideTor.Revit.FramingExtensions4D.Classes.Utils;
 using BrideTor.Revit.FramingExtensions4D.Forms.RP;
 using BrideTor.Revit.FramingExtensions4D.Helpers;

@@ -35,6 +35,9 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         {
 
         }
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
         /// <summary>
         /// Restores the pictures named only by BaseImageName with no option suffix, e.g.
         /// "SheathingDimensionsTree_Tab1_2D.png" and "SheathingDimensionsTree_Tab1_3D.png".

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using Ac.Mui;
 using BrideTor.CommonControls.UI.TreeConfiguration.Classes;
-using BrideTor.Revit.FramingExtensions4D.Classes.Enums;
-using BrideTor.Revit.FramingExtensions4D.Classes.FrameTable;
 using BrideTor.Wpf.Extensions.Base;
 
 namespace BrideTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs

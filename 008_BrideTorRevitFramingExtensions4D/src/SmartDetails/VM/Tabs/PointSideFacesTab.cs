@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using BrideTor.Wpf.Extensions.EventsHandlers.WeakAction;
 
 using BrideTor.CommonControls.UI.TreeConfiguration.Classes;
+using BrideTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 // ReSharper disable InconsistentNaming
 

@@ -1,8 +1,5 @@
 using System.ComponentModel;
 using BrideTor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using BrideTor.Revit.FramingExtensions4D.Classes.CNC.Nailing;
-using BrideTor.Revit.FramingExtensions4D.Classes.CNC.Nailing.Helpers;
-using BrideTor.Revit.FramingExtensions4D.Classes.Enums;
 using BrideTor.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace BrideTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

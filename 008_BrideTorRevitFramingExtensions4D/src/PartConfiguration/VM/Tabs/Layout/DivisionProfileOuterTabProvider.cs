@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using BrideTor.CommonControls.UI.TreeConfiguration.Classes;
 using BrideTor.Revit.FramingExtensions4D.Classes;
-using BrideTor.Revit.FramingExtensions4D.Classes.Enums;
 using BrideTor.Revit.FramingExtensions4D.Classes.Utils;
 using BrideTor.Wpf.Extensions.Base;
 

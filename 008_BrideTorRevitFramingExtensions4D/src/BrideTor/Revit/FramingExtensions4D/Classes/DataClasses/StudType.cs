@@ -1,0 +1,23 @@
+namespace BrideTor.Revit.FramingExtensions4D.Classes.DataClasses;
+
+/// <summary>
+/// The role of a framing member.
+/// </summary>
+public enum StudType
+{
+    INVALID,
+    KingStud,
+    SillStud,
+    TrimmerStud,
+    TopTrimmerStud,
+    BottomCripleStud,
+    TopCrippleStud,
+    BottomTrimmerStud,
+    HeaderStud,
+    TopSupportHeaderStud,
+    TopStud,
+    BottomStud,
+    NoggingStud,
+    VerticalStud,
+    WallEndFEnd
+}
