@@ -23,11 +23,6 @@ namespace BrideTor.Wpf.Extensions.EventsHandlers.WeakAction
         }
 
         /// <summary>
-        /// False once the target has been collected.
-        /// </summary>
-        public bool IsAlive => _target == null || _target.IsAlive;
-
-        /// <summary>
         /// Calls the method on its target; does nothing and returns false once the target is gone.
         /// </summary>
         protected bool TryInvoke(object[] arguments, out object result)
