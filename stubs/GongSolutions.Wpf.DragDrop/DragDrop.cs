@@ -23,11 +23,7 @@ namespace GongSolutions.Wpf.DragDrop
         private static readonly DependencyProperty PendingDragProperty = DependencyProperty.RegisterAttached(
             "PendingDrag", typeof(DragInfo), typeof(DragDrop), new PropertyMetadata(null));
 
-        public static bool GetIsDragSource(UIElement target) => (bool)target.GetValue(IsDragSourceProperty);
-
         public static void SetIsDragSource(UIElement target, bool value) => target.SetValue(IsDragSourceProperty, value);
-
-        public static bool GetIsDropTarget(UIElement target) => (bool)target.GetValue(IsDropTargetProperty);
 
         public static void SetIsDropTarget(UIElement target, bool value) => target.SetValue(IsDropTargetProperty, value);
 
