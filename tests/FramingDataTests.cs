@@ -14,8 +14,9 @@ namespace BrideTor.Tests
     {
         [Theory]
         [InlineData("A-", "Section", false, "A-Section", true)]  // a free name is set
-        [InlineData("", "Plan", true, "Plan 2", false)]          // taken: the next free numbered name, and a warning
+        [InlineData("", "Plan", true, "Plan 2", true)]           // taken: the next free numbered name is set
         [InlineData("", "Plan", false, "Old", false)]            // taken, no retries: the name stays, and a warning
+        [InlineData("", "Pl:an", false, "Old", false)]           // refused, no retries: the name stays, and a warning
         [InlineData("", "Pl:an", true, "Old", false)]            // refused for its characters: the name stays, and a warning
         public void ViewConfigItem_SetViewName(string prefix, string name, bool retry, string expectedName, bool expectedResult)
         {

@@ -29,6 +29,14 @@ namespace BrideTor.Tests
             }
             Assert.Equal(128, ColorRGB.FromHSLA(h, s, l, 0.5).A);
         }
+
+        [Fact]
+        public void FromHSL_HueOne_IsRedLikeHueZero()
+        {
+            ColorRGB c = ColorRGB.FromHSL(1.0, 1.0, 0.5);
+
+            Assert.Equal(new byte[] { 255, 0, 0 }, new[] { c.R, c.G, c.B });
+        }
     }
 
     public class ConfigAppDomainTests : IDisposable
@@ -140,6 +148,19 @@ namespace BrideTor.Tests
                 File.WriteAllText(path, "x");
                 Assert.Equal(path, GetFileName("a.xml", FileExistsAction.Delete));
                 Assert.False(File.Exists(path));
+            }
+        }
+
+        [Fact]
+        public void GetFileNameInFolder_CreatesSubfoldersOfFileName_AndIndexesInsideThem()
+        {
+            using (var appData = new TempAppData())
+            {
+                string path = GetFileNameInFolder("sub\\a.xml", appData.Root, FileExistsAction.None);
+                Assert.True(Directory.Exists(Path.Combine(appData.Root, "sub")));
+
+                File.WriteAllText(path, "x");
+                Assert.Equal(Path.Combine(appData.Root, "sub", "a1.xml"), GetFileNameInFolder("sub\\a.xml", appData.Root, FileExistsAction.AddIndex).Replace('\\', '/'));
             }
         }
 

@@ -67,7 +67,7 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         }
 
         _sas.VisibilityMainElement.PropertyChanged += this._sas.VisibilityMainElement.SettingsChangeed;
-        _sas.VisibilityMainElement.PropertyChanged += this._sas.VisibilityMainElement.SettingsChangeed;
+        _sas.VisibilityMainElement.PropertyChanged += this.SettingsChangeed;
         _sas.MainElementSplitOnEquality.PropertyChanged += this.SettingsChangeed;
         // Only priority entries present at this point are hooked. Entries added later do not
         // trigger a refresh.

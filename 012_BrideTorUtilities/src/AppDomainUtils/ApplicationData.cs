@@ -182,8 +182,8 @@ namespace BrideTor.Utilities.AppDomainUtils
                             {
                                 // The index goes between name and extension: "a.xml" becomes
                                 // "a1.xml", then "a2.xml", until no file has that name. Only the
-                                // name part of FileName is kept, so a subfolder in it is dropped
-                                // here.
+                                // name part of FileName is kept; a subfolder in it is already in
+                                // folderFullDynamicPath.
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
                                 sTargetPath = Path.Combine(folderFullDynamicPath, newFileName);
                                 i++;
@@ -254,7 +254,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         {
             string folderFullPath = Folder;
 
-            if (!Directory.Exists(folderFullPath))
+            if (!Directory.Exists(Path.GetDirectoryName(folderFullPath + "\\" + FileName)))
             {
                 // Creates Folder itself, then any subfolders given inside FileName; the last part
                 // of FileName is the file and is skipped.
@@ -292,7 +292,7 @@ namespace BrideTor.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                sTargetPath = Path.Combine(folderFullPath, newFileName);
+                                sTargetPath = Path.Combine(Path.GetDirectoryName(sTargetPath), newFileName);
                                 i++;
                             } while (File.Exists(sTargetPath));
                         }
@@ -303,7 +303,7 @@ namespace BrideTor.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                sTargetPath = Path.Combine(folderFullPath, newFileName);
+                                sTargetPath = Path.Combine(Path.GetDirectoryName(sTargetPath), newFileName);
                                 i++;
                             } while (File.Exists(sTargetPath));
                         }
@@ -394,7 +394,7 @@ namespace BrideTor.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                sFilePath = Path.Combine(sApplicationDataProductFolder, newFileName);
+                                sFilePath = Path.Combine(Path.GetDirectoryName(sFilePath), newFileName);
                                 i++;
                             } while (File.Exists(sFilePath));
                         }
@@ -405,7 +405,7 @@ namespace BrideTor.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                                sFilePath = Path.Combine(sApplicationDataProductFolder, newFileName);
+                                sFilePath = Path.Combine(Path.GetDirectoryName(sFilePath), newFileName);
                                 i++;
                             } while (File.Exists(sFilePath));
                         }

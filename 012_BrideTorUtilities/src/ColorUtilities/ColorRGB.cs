@@ -62,9 +62,9 @@ namespace BrideTor.Utilities.ColorUtilities
                 // m is the smallest channel, 2L-v; for L=0.25, S=0.5 that is 0.125.
                 double m = L + L - v;
                 double sv = (v - m) / v;
-                // H is expected in 0..1; times six it picks one of six 60-degree sectors. H=1
-                // gives sextant 6, matches no case and leaves r, g, b at L, a grey.
-                H *= 6.0;
+                // H is expected in 0..1; times six it picks one of six 60-degree sectors. H=1 is
+                // the same hue as H=0, red.
+                H = H % 1.0 * 6.0;
                 int sextant = (int) H;
                 double fract = H - sextant;
                 double vsf = v * sv * fract;

@@ -18,9 +18,9 @@ public class ViewConfigItem
       // blank.
       if( view != null && !string.IsNullOrWhiteSpace(viewNamePrefix + name) )
       {
+        string string_original = name;
         if( tryToSetOtherNameIfFailedToSetPassedOne == true )
         {
-          string string_original = name;
           string string_changed = string_original;
           // Trailing digits are stripped so "Plan 3" retries as "Plan 1", "Plan 2" rather than
           // "Plan 31"; the Length > 1 check keeps at least one character.
@@ -63,11 +63,18 @@ public class ViewConfigItem
         }
         else
         {
-          view.SetViewName(viewNamePrefix + name);
+          try
+          {
+            view.SetViewName(viewNamePrefix + name);
+          }
+          // A refused name is reported by the check below.
+          catch
+          {
+          }
         }
 
         /// Если имя вида не записано в параметр, значит произошла ошибка
-        if( view.GetViewName() != viewNamePrefix + name )
+        if( view.GetViewName() != viewNamePrefix + string_original )
         {
           if( addErrorsToLog == true )
           {
