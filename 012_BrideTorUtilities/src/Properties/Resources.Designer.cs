@@ -17,10 +17,8 @@ namespace BrideTor.Utilities.Properties
             }
         }
 
-        internal static global::System.Globalization.CultureInfo Culture { get; set; }
+        internal static string ApplicationData_ProductG77 => ResourceManager.GetString("ApplicationData_ProductG77");
 
-        internal static string ApplicationData_ProductG77 => ResourceManager.GetString("ApplicationData_ProductG77", Culture);
-
-        internal static string ApplicationData_SubProductG77 => ResourceManager.GetString("ApplicationData_SubProductG77", Culture);
+        internal static string ApplicationData_SubProductG77 => ResourceManager.GetString("ApplicationData_SubProductG77");
     }
 }

@@ -44,11 +44,7 @@ namespace Autodesk.Revit.DB
         public virtual string Name { get; set; } = "";
     }
 
-    public class ElementType : Element
-    {
-    }
-
-    public class FamilySymbol : ElementType
+    public class FamilySymbol : Element
     {
     }
 

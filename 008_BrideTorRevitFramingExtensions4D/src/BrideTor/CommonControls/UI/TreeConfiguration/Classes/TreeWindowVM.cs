@@ -4,16 +4,14 @@ using BrideTor.Wpf.Extensions.ObservableCollections;
 namespace BrideTor.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>
-    /// Model of a settings tree window: the nodes it shows and the settings object they edit.
+    /// Model of a settings tree window: the nodes it shows. A subclass keeps the settings object
+    /// they edit.
     /// </summary>
     public class TreeWindowVM
     {
         public TreeWindowVM(INotifyPropertyChanged settings)
         {
-            Settings = settings;
         }
-
-        public INotifyPropertyChanged Settings { get; }
 
         public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
     }
