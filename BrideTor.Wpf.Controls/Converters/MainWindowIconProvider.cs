@@ -46,8 +46,6 @@ public class MainWindowIconProvider : MarkupExtension, IValueConverter
 			// the constructor are not consulted here.
 			BitmapImage iconImage = _default;
 
-			iconImage = _default;
-
 			if(value is Window window)
 			{
 				// Side effect: when the bound value is a Window, its Icon is replaced as well as
