@@ -13,7 +13,7 @@ namespace BrideTor.Utilities.AppDomainUtils
     {
         public static string GetComponentLibaryPathToMetricOrImperial()    
         {
-            return GetValue("PelreLiaRevitBidExtentionsG77.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG77.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -28,7 +28,7 @@ namespace BrideTor.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG77.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG77.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -45,7 +45,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("BrideTor.Domain.LibraryPath", "").ToString();
+                return GetValue("BrideTor.Domain.LibraryPath", "");
             }
             catch
             { }
@@ -56,7 +56,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             { }
@@ -85,7 +85,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         /// <summary>
         /// The default is returned when the key is absent, its value is null or reading throws.
         /// </summary>
-        public static string GetValue(string code, string defaulValue)
+        public static string GetValue(string code, string defaultValue)
         {
             try
             {
@@ -94,14 +94,14 @@ namespace BrideTor.Utilities.AppDomainUtils
                 if (value != null)
                     return value.ToString();
 
-                return defaulValue;
+                return defaultValue;
             }
             catch
             {
                 
             }
 
-            return defaulValue;
+            return defaultValue;
 
         }
 
@@ -214,7 +214,7 @@ namespace BrideTor.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG77.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG77.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -222,13 +222,13 @@ namespace BrideTor.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG77.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG77.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
             // Falls back to "tools4revit" when no component name is set.
-            return GetValue("PelreLiaRevitBidExtentionsG77.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG77.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -237,7 +237,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG77.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG77.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -246,7 +246,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         }
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG77.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG77.ProgramDataForlder", "");
         }
 
 
