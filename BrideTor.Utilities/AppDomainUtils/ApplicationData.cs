@@ -58,12 +58,12 @@ namespace BrideTor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
         {
-            string appDafaTotalFolder = GetApplicationDataAndToolFolder();
-            appDafaTotalFolder = Path.Combine(appDafaTotalFolder, folderName);
-            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(appDafaTotalFolder))
-                InputOutputUtilities.CreateDirectory(appDafaTotalFolder);
+            string appDataTotalFolder = GetApplicationDataAndToolFolder();
+            appDataTotalFolder = Path.Combine(appDataTotalFolder, folderName);
+            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(appDataTotalFolder))
+                InputOutputUtilities.CreateDirectory(appDataTotalFolder);
 
-            return appDafaTotalFolder;
+            return appDataTotalFolder;
         }
 
         /// <summary>
@@ -320,9 +320,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         public static string GetToolNameFolderName()
         {
             string sProductFolderDefault = Resources.ApplicationData_ProductG77;
-            string toolNameFolderName = ConfigAppDomain.GetValue("ApplicationData_ProductG77", sProductFolderDefault);
-
-            return toolNameFolderName;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductG77", sProductFolderDefault);
         }
 
         /// <summary>
@@ -467,8 +465,7 @@ namespace BrideTor.Utilities.AppDomainUtils
             string sPath = GetFileName(sFileName, false);
             if (File.Exists(sPath))
             {
-                object result = Serializer.DeserializeXml(oSerializationClass, sPath, false, false);
-                return result;
+                return Serializer.DeserializeXml(oSerializationClass, sPath, false, false);
             }
             else
             {
@@ -485,8 +482,7 @@ namespace BrideTor.Utilities.AppDomainUtils
             #endregion
             if (File.Exists(fullPath))
             {
-                object result = Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
-                return result;
+                return Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
             }
             else
             {
@@ -671,8 +667,7 @@ namespace BrideTor.Utilities.AppDomainUtils
                 string sPath = GetFileName(sFileName, false);
                 if (File.Exists(sPath))
                 {
-                    object result = Serializer.DeserializeXml(oSerializationClass, sPath, false, false);
-                    return result;
+                    return Serializer.DeserializeXml(oSerializationClass, sPath, false, false);
                 }
                 else
                 {
@@ -690,8 +685,7 @@ namespace BrideTor.Utilities.AppDomainUtils
         {
             if (File.Exists(fullPath))
             {
-                object result = Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck);
-                return result;
+                return Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck);
             }
             else
             {
@@ -701,9 +695,7 @@ namespace BrideTor.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string sPath = GetFileName(sFileName, false);
-
-            return sPath;
+            return GetFileName(sFileName, false);
         }
 
         public static void RenameFile(string pathOld, string pathNew)
@@ -791,12 +783,12 @@ namespace BrideTor.Utilities.AppDomainUtils
         {
             // The target is deleted first so File.Copy, which does not overwrite, can succeed; an
             // empty string means the copy failed.
-            string isoloatedStogareDestinationFilePath = GetFileName(destinationFileName, true);
+            string isolatedStorageDestinationFilePath = GetFileName(destinationFileName, true);
 
             try
             {
-                File.Copy(sourceFullFileName, isoloatedStogareDestinationFilePath);
-                return isoloatedStogareDestinationFilePath;
+                File.Copy(sourceFullFileName, isolatedStorageDestinationFilePath);
+                return isolatedStorageDestinationFilePath;
 
             }
             catch
@@ -857,26 +849,26 @@ namespace BrideTor.Utilities.AppDomainUtils
                 string tempName = "T4B " + displayName;
 
                 // Paths are written back only when something was removed; all errors are ignored.
-                bool added = false;
+                bool removed = false;
                 if (paths.ContainsKey(displayName))
                 {
                     paths.Remove(displayName);
-                    added = true;
+                    removed = true;
                 }
 
                 if (paths.ContainsKey(tempName))
                 {
                     paths.Remove(tempName);
-                    added = true;
+                    removed = true;
                 }
                 tempName = "T4R " + displayName;
                 if (paths.ContainsKey(tempName))
                 {
                     paths.Remove(tempName);
-                    added = true;
+                    removed = true;
                 }
 
-                if (added)
+                if (removed)
                 {
                     application.ControlledApplication.SetLibraryPaths(paths);
                 }
