@@ -991,27 +991,27 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
         public string GetPreviewImage(string tag, StudType studType)
         {
             // Stays empty for configuration types not listed below, and for Wood on a wall host.
-            var preffix = "";
+            var prefix = "";
             switch (Ct)
             {
                 case Config.ConfigurationType.VerticalSiding:
-                    preffix = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
 
                 case Config.ConfigurationType.WoodLog:
                 case Config.ConfigurationType.Siding:
-                    preffix = "Log";
+                    prefix = "Log";
                     break;
 
                 case Config.ConfigurationType.Batting:
                     // The prefix holds a space, so Batting keys come out as, for example,
                     // "Horizontal NailerWallFraming_Top_Plate".
-                    preffix = "Horizontal Nailer";
+                    prefix = "Horizontal Nailer";
                     break;
 
                 case Config.ConfigurationType.Wood:
                     if (Ft != FrameHostType.WallFrame)
-                        preffix = "Floor";
+                        prefix = "Floor";
                     break;
             }
             try
@@ -1023,29 +1023,29 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.KingStud:
-                                return preffix + "WindowFraming_King_Studs";
+                                return prefix + "WindowFraming_King_Studs";
 
                             case StudType.SillStud:
-                                return preffix + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
 
                             case StudType.TrimmerStud:
-                                return preffix + "WindowFraming_Trimmer_Studs";
+                                return prefix + "WindowFraming_Trimmer_Studs";
 
                             case StudType.TopTrimmerStud:
-                                return preffix + "WindowFraming_Top_Trimmer_Studs";
+                                return prefix + "WindowFraming_Top_Trimmer_Studs";
 
                             case StudType.BottomCripleStud:
-                                return preffix + "WindowFraming_Bottom_Cripple_Studs";
+                                return prefix + "WindowFraming_Bottom_Cripple_Studs";
 
                             case StudType.TopCrippleStud:
-                                return preffix + "WindowFraming_Top_Cripple_Studs";
+                                return prefix + "WindowFraming_Top_Cripple_Studs";
 
                             case StudType.BottomTrimmerStud:
-                                return preffix + "WindowFraming_Bottom_Trimmer_Studs";
+                                return prefix + "WindowFraming_Bottom_Trimmer_Studs";
 
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return preffix + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                         }
 
                         // Member types without a window-specific picture fall back to the node's
@@ -1056,24 +1056,24 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.KingStud:
-                                return preffix + "DoorFraming_King_Studs";
+                                return prefix + "DoorFraming_King_Studs";
 
                             case StudType.SillStud:
                                 // Doors reuse the window sill picture.
-                                return preffix + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
 
                             case StudType.TrimmerStud:
-                                return preffix + "DoorFraming_Trimmer_Studs";
+                                return prefix + "DoorFraming_Trimmer_Studs";
 
                             case StudType.TopTrimmerStud:
-                                return preffix + "DoorFraming_Top_Trimmer_Studs";
+                                return prefix + "DoorFraming_Top_Trimmer_Studs";
 
                             case StudType.TopCrippleStud:
-                                return preffix + "DoorFraming_Top_Cripple_Studs";
+                                return prefix + "DoorFraming_Top_Cripple_Studs";
 
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return preffix + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                         }
 
                         return DoorFraming.PreviewResourceImage;
@@ -1084,7 +1084,7 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.TopStud:
-                                return preffix + "WallFraming_Top_Plate";
+                                return prefix + "WallFraming_Top_Plate";
 
                             case StudType.BottomStud:
 
@@ -1093,24 +1093,24 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
                                 switch (tag)
                                 {
                                     case "Bottom_Plate_Cut":
-                                        return preffix + "WallFraming_Bottom_Plate_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate_Cut";
                                     case "Bottom_Plate__Not_Cut":
-                                        return preffix + "WallFraming_Bottom_Plate__Not_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate__Not_Cut";
                                     default:
-                                        return preffix + "WallFraming_Bottom_Plate";
+                                        return prefix + "WallFraming_Bottom_Plate";
                                 }
 
                             // The tag itself becomes the key. For example, Log with "Nogging"
                             // gives "LogNogging".
                             case StudType.NoggingStud:
-                                return preffix + tag;
+                                return prefix + tag;
 
                             case StudType.VerticalStud:
-                                return preffix + "WallFraming_Vertical_Stud";
+                                return prefix + "WallFraming_Vertical_Stud";
 
                             case StudType.WallEndFEnd:
                             default:
-                                return preffix + "OpeningFrame";
+                                return prefix + "OpeningFrame";
                         }
                 }
             }
@@ -1132,17 +1132,17 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
             {
                 if (treeTabs != null)
                 {
-                    foreach (var mTab in treeTabs)
+                    foreach (var tab in treeTabs)
                     {
                         try
                         {
                             // These tab TAGs keep their member names unchanged. Null tabs and tabs
                             // without a provider are also skipped.
-                            if (mTab?.RuleParamProvider != null
-                                && mTab.TAG != "DetailsOnHorElements" && mTab.TAG != "VerHoleElements"
-                                && mTab.TAG != "DetailsOnStud" && mTab.TAG != "AdditionalDetails"
-                                && mTab.TAG != "HorAdditionalElements")
-                                foreach (var item in mTab.RuleParamProvider)
+                            if (tab?.RuleParamProvider != null
+                                && tab.TAG != "DetailsOnHorElements" && tab.TAG != "VerHoleElements"
+                                && tab.TAG != "DetailsOnStud" && tab.TAG != "AdditionalDetails"
+                                && tab.TAG != "HorAdditionalElements")
+                                foreach (var item in tab.RuleParamProvider)
                                 {
                                     // Entries tagged CustomDisplayName keep their user-set name
                                     // and are not searched for nested lists.
@@ -1152,40 +1152,40 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
                                     // the nested-list pass below.
                                     if (item.TAG != "CustomHeaderSill" && item.TAG != "JoinedOpeningBottomTrimmer" && item.TAG != "JoinedTrimmerCustomType")
                                     {
-                                        string tname = GetTabName(Ct, item.TAG, item.GroupName, item.StudsType, mt);
+                                        string tabName = GetTabName(Ct, item.TAG, item.GroupName, item.StudsType, mt);
 
                                         // Nogging entries get a Roman-numeral suffix from their
                                         // index, and block entries get their own index string. The
                                         // helper name suggests the first index gets no suffix.
-                                        if (item is NoggingInfoVM ninfo)
-                                            item.DisplayName = tname + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(ninfo.Index);
-                                        else if (item is NoggingBlockVm binfo) item.DisplayName = tname + binfo.GetIndexString();
-                                        else item.DisplayName = tname;
+                                        if (item is NoggingInfoVM nogging)
+                                            item.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nogging.Index);
+                                        else if (item is NoggingBlockVm block) item.DisplayName = tabName + block.GetIndexString();
+                                        else item.DisplayName = tabName;
                                     }
 
-                                    if (item is DoubleTabOpeningRuleParameterProviderBase dto)
+                                    if (item is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                     {
                                         try
                                         {
-                                            foreach (var QLI in dto.RuleParameters)
+                                            foreach (var parameter in doubleTabProvider.RuleParameters)
                                             {
                                                 // Only values that are lists of
                                                 // IRuleParameterExtendedProvider are walked. Other
                                                 // parameter values are ignored.
-                                                if (QLI.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> IREPList)
+                                                if (parameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> providers)
                                                 {
-                                                    foreach (var IREP in IREPList)
+                                                    foreach (var provider in providers)
                                                     {
-                                                        if (IREP == null)
+                                                        if (provider == null)
                                                             continue;
-                                                        if (IREP.TAG == "CustomHeaderSill" || IREP.TAG == "CustomDisplayName")
+                                                        if (provider.TAG == "CustomHeaderSill" || provider.TAG == "CustomDisplayName")
                                                             continue;
-                                                        string tname2 = GetTabName(Ct, IREP.TAG, IREP.GroupName, IREP.StudsType, mt);
+                                                        string nestedTabName = GetTabName(Ct, provider.TAG, provider.GroupName, provider.StudsType, mt);
 
-                                                        if (IREP is NoggingInfoVM ninfo2)
-                                                            IREP.DisplayName = tname2 + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(ninfo2.Index);
-                                                        else if (IREP is NoggingBlockVm binfo) IREP.DisplayName = tname2 + binfo.GetIndexString();
-                                                        else IREP.DisplayName = tname2;
+                                                        if (provider is NoggingInfoVM nestedNogging)
+                                                            provider.DisplayName = nestedTabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nestedNogging.Index);
+                                                        else if (provider is NoggingBlockVm block) provider.DisplayName = nestedTabName + block.GetIndexString();
+                                                        else provider.DisplayName = nestedTabName;
                                                     }
                                                 }
                                             }
@@ -1212,9 +1212,9 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
             {
                 if (st != StudType.INVALID)
                 {
-                    var tname = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(tname))
-                        return tname;
+                    var tabName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(tabName))
+                        return tabName;
                 }
             }
             catch { }
