@@ -274,9 +274,9 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
                 // The enum name becomes the folder name. For example, FloorFrame gives
                 // Tree\FloorFrame\Noging.png, and RoofFrame gives
                 // Tree\RoofFrame\ContinuousNoging.png.
-                var d = ft.ToString();
-                _nogging.ResourceImage = $"pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{d}\\Noging.png";
-                _nogging2.ResourceImage = $"pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{d}\\ContinuousNoging.png";
+                var hostFolder = ft.ToString();
+                _nogging.ResourceImage = $"pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{hostFolder}\\Noging.png";
+                _nogging2.ResourceImage = $"pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{hostFolder}\\ContinuousNoging.png";
             }
         }
 
@@ -354,19 +354,19 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
             // Worked example: "WallFrame" becomes "FloorWallFrame", "Nogging" becomes
             // "FloorNogging", and "OpeningFrame" becomes "FloorOpeningFrame". This must run only
             // once per instance, because running it again would prefix the keys twice.
-            var pref = "Floor";
-            defaultInfo.WallFraming.PreviewResourceImage = pref + defaultInfo.WallFraming.PreviewResourceImage;
-            defaultInfo.WindowFraming.PreviewResourceImage = pref + defaultInfo.WindowFraming.PreviewResourceImage;
-            defaultInfo.DoorFraming.PreviewResourceImage = pref + defaultInfo.DoorFraming.PreviewResourceImage;
-            defaultInfo.OpeningFraming.PreviewResourceImage = pref + defaultInfo.OpeningFraming.PreviewResourceImage;
-            defaultInfo.LConnection.PreviewResourceImage = pref + defaultInfo.LConnection.PreviewResourceImage;
-            defaultInfo.TConnection.PreviewResourceImage = pref + defaultInfo.TConnection.PreviewResourceImage;
-            defaultInfo.FConnection.PreviewResourceImage = pref + defaultInfo.FConnection.PreviewResourceImage;
-            defaultInfo.VConnection.PreviewResourceImage = pref + defaultInfo.VConnection.PreviewResourceImage;
-            defaultInfo.Ridge.PreviewResourceImage = pref + defaultInfo.Ridge.PreviewResourceImage;
-            defaultInfo.Nogging.PreviewResourceImage = pref + defaultInfo.Nogging.PreviewResourceImage;
-            defaultInfo.Nogging2.PreviewResourceImage = pref + defaultInfo.Nogging2.PreviewResourceImage;
-            defaultInfo.VerticalNogging.PreviewResourceImage = pref + defaultInfo.VerticalNogging.PreviewResourceImage;
+            var prefix = "Floor";
+            defaultInfo.WallFraming.PreviewResourceImage = prefix + defaultInfo.WallFraming.PreviewResourceImage;
+            defaultInfo.WindowFraming.PreviewResourceImage = prefix + defaultInfo.WindowFraming.PreviewResourceImage;
+            defaultInfo.DoorFraming.PreviewResourceImage = prefix + defaultInfo.DoorFraming.PreviewResourceImage;
+            defaultInfo.OpeningFraming.PreviewResourceImage = prefix + defaultInfo.OpeningFraming.PreviewResourceImage;
+            defaultInfo.LConnection.PreviewResourceImage = prefix + defaultInfo.LConnection.PreviewResourceImage;
+            defaultInfo.TConnection.PreviewResourceImage = prefix + defaultInfo.TConnection.PreviewResourceImage;
+            defaultInfo.FConnection.PreviewResourceImage = prefix + defaultInfo.FConnection.PreviewResourceImage;
+            defaultInfo.VConnection.PreviewResourceImage = prefix + defaultInfo.VConnection.PreviewResourceImage;
+            defaultInfo.Ridge.PreviewResourceImage = prefix + defaultInfo.Ridge.PreviewResourceImage;
+            defaultInfo.Nogging.PreviewResourceImage = prefix + defaultInfo.Nogging.PreviewResourceImage;
+            defaultInfo.Nogging2.PreviewResourceImage = prefix + defaultInfo.Nogging2.PreviewResourceImage;
+            defaultInfo.VerticalNogging.PreviewResourceImage = prefix + defaultInfo.VerticalNogging.PreviewResourceImage;
             defaultInfo.Brace.PreviewResourceImage = defaultInfo.Brace.PreviewResourceImage;
 
             return defaultInfo;
@@ -418,19 +418,19 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
             defaultInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
 
             // For example, "WallFrame" becomes "RoofWallFrame". Run once per instance only.
-            var pref = "Roof";
-            defaultInfo.WallFraming.PreviewResourceImage = pref + defaultInfo.WallFraming.PreviewResourceImage;
-            defaultInfo.WindowFraming.PreviewResourceImage = pref + defaultInfo.WindowFraming.PreviewResourceImage;
-            defaultInfo.DoorFraming.PreviewResourceImage = pref + defaultInfo.DoorFraming.PreviewResourceImage;
-            defaultInfo.OpeningFraming.PreviewResourceImage = pref + defaultInfo.OpeningFraming.PreviewResourceImage;
-            defaultInfo.LConnection.PreviewResourceImage = pref + defaultInfo.LConnection.PreviewResourceImage;
-            defaultInfo.TConnection.PreviewResourceImage = pref + defaultInfo.TConnection.PreviewResourceImage;
-            defaultInfo.FConnection.PreviewResourceImage = pref + defaultInfo.FConnection.PreviewResourceImage;
-            defaultInfo.VConnection.PreviewResourceImage = pref + defaultInfo.VConnection.PreviewResourceImage;
-            defaultInfo.Ridge.PreviewResourceImage = pref + defaultInfo.Ridge.PreviewResourceImage;
-            defaultInfo.Nogging.PreviewResourceImage = pref + defaultInfo.Nogging.PreviewResourceImage;
-            defaultInfo.Nogging2.PreviewResourceImage = pref + defaultInfo.Nogging2.PreviewResourceImage;
-            defaultInfo.VerticalNogging.PreviewResourceImage = pref + defaultInfo.VerticalNogging.PreviewResourceImage;
+            var prefix = "Roof";
+            defaultInfo.WallFraming.PreviewResourceImage = prefix + defaultInfo.WallFraming.PreviewResourceImage;
+            defaultInfo.WindowFraming.PreviewResourceImage = prefix + defaultInfo.WindowFraming.PreviewResourceImage;
+            defaultInfo.DoorFraming.PreviewResourceImage = prefix + defaultInfo.DoorFraming.PreviewResourceImage;
+            defaultInfo.OpeningFraming.PreviewResourceImage = prefix + defaultInfo.OpeningFraming.PreviewResourceImage;
+            defaultInfo.LConnection.PreviewResourceImage = prefix + defaultInfo.LConnection.PreviewResourceImage;
+            defaultInfo.TConnection.PreviewResourceImage = prefix + defaultInfo.TConnection.PreviewResourceImage;
+            defaultInfo.FConnection.PreviewResourceImage = prefix + defaultInfo.FConnection.PreviewResourceImage;
+            defaultInfo.VConnection.PreviewResourceImage = prefix + defaultInfo.VConnection.PreviewResourceImage;
+            defaultInfo.Ridge.PreviewResourceImage = prefix + defaultInfo.Ridge.PreviewResourceImage;
+            defaultInfo.Nogging.PreviewResourceImage = prefix + defaultInfo.Nogging.PreviewResourceImage;
+            defaultInfo.Nogging2.PreviewResourceImage = prefix + defaultInfo.Nogging2.PreviewResourceImage;
+            defaultInfo.VerticalNogging.PreviewResourceImage = prefix + defaultInfo.VerticalNogging.PreviewResourceImage;
             defaultInfo.Brace.PreviewResourceImage = defaultInfo.Brace.PreviewResourceImage;
 
             return defaultInfo;
@@ -509,10 +509,10 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
         /// Nailer wall layout for the given configuration type. Visibility of the horizontal
         /// nogging depends on the concrete-tool check.
         /// </summary>
-        public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, Config.ConfigurationType cf)
+        public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, Config.ConfigurationType ct)
         {
             var defaultInfo = new TreeNodesInfoVM(FrameHostType.WallFrame);
-            defaultInfo.Ct = cf;
+            defaultInfo.Ct = ct;
 
             defaultInfo.CommonSettings.ResourceImage = "pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Common_Settings.png";
             defaultInfo.CommonSettings.PreviewResourceImage = "NailerWallFrame";
@@ -807,36 +807,36 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
         }
 
         /// <summary>
-        /// Copies Ct, Ft and every node reference onto TreeInfo. The nodes are shared rather than
+        /// Copies Ct, Ft and every node reference onto treeInfo. The nodes are shared rather than
         /// cloned, so a later change through either instance shows in both. A null target is
         /// ignored.
         /// </summary>
-        public void SetTo(TreeNodesInfoVM TreeInfo)
+        public void SetTo(TreeNodesInfoVM treeInfo)
         {
-            if (TreeInfo != null)
+            if (treeInfo != null)
             {
-                TreeInfo.Ct = this.Ct;
-                TreeInfo.Ft = this.Ft;
-                TreeInfo.CommonSettings = this.CommonSettings;
-                TreeInfo.WallFraming = this.WallFraming;
-                TreeInfo.WindowFraming = this.WindowFraming;
-                TreeInfo.DoorFraming = this.DoorFraming;
-                TreeInfo.OpeningFraming = this.OpeningFraming;
-                TreeInfo.LConnection = this.LConnection;
-                TreeInfo.TConnection = this.TConnection;
-                TreeInfo.FConnection = this.FConnection;
-                TreeInfo.VConnection = this.VConnection;
-                TreeInfo.Ridge = this.Ridge;
-                TreeInfo.Nogging = this.Nogging;
-                TreeInfo.Nogging2 = this.Nogging2;
-                TreeInfo.VerticalNogging = this.VerticalNogging;
-                TreeInfo.Brace = this.Brace;
-                TreeInfo.CutOpenings = this.CutOpenings;
-                TreeInfo.HorAdditionalElements = this.HorAdditionalElements;
-                TreeInfo.VerAdditionalElements = this.VerAdditionalElements;
-                TreeInfo.VertHolesElements = this.VertHolesElements;
-                TreeInfo.DetailsOnHorElements = this.DetailsOnHorElements;
-                TreeInfo.DetailsOnStud = this.DetailsOnStud;
+                treeInfo.Ct = this.Ct;
+                treeInfo.Ft = this.Ft;
+                treeInfo.CommonSettings = this.CommonSettings;
+                treeInfo.WallFraming = this.WallFraming;
+                treeInfo.WindowFraming = this.WindowFraming;
+                treeInfo.DoorFraming = this.DoorFraming;
+                treeInfo.OpeningFraming = this.OpeningFraming;
+                treeInfo.LConnection = this.LConnection;
+                treeInfo.TConnection = this.TConnection;
+                treeInfo.FConnection = this.FConnection;
+                treeInfo.VConnection = this.VConnection;
+                treeInfo.Ridge = this.Ridge;
+                treeInfo.Nogging = this.Nogging;
+                treeInfo.Nogging2 = this.Nogging2;
+                treeInfo.VerticalNogging = this.VerticalNogging;
+                treeInfo.Brace = this.Brace;
+                treeInfo.CutOpenings = this.CutOpenings;
+                treeInfo.HorAdditionalElements = this.HorAdditionalElements;
+                treeInfo.VerAdditionalElements = this.VerAdditionalElements;
+                treeInfo.VertHolesElements = this.VertHolesElements;
+                treeInfo.DetailsOnHorElements = this.DetailsOnHorElements;
+                treeInfo.DetailsOnStud = this.DetailsOnStud;
             }
         }
 
@@ -845,120 +845,120 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms
         /// with no tab gives null, which the per-node overload ignores. Each lookup has its own try
         /// so a failure on one tab does not stop the rest.
         /// </summary>
-        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> TreeTabs)
+        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs)
         {
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CommonSettings"), CommonSettings);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "CommonSettings"), CommonSettings);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WallFraming"), WallFraming);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "WallFraming"), WallFraming);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WindowFraming"), WindowFraming);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "WindowFraming"), WindowFraming);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DoorFraming"), DoorFraming);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DoorFraming"), DoorFraming);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "OpeningFraming"), OpeningFraming);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "OpeningFraming"), OpeningFraming);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "LConnection"), LConnection);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "LConnection"), LConnection);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "TConnection"), TConnection);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "TConnection"), TConnection);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "FConnection"), FConnection);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "FConnection"), FConnection);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VConnection"), VConnection);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VConnection"), VConnection);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Ridge"), Ridge);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Ridge"), Ridge);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging"), Nogging);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Nogging"), Nogging);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging2"), Nogging2);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Nogging2"), Nogging2);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerticalNogging"), VerticalNogging);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerticalNogging"), VerticalNogging);
             }
             catch { }
             try
             {
                 // "Bridging" and "Bridging2" tabs take their values from the same Nogging and
                 // Nogging2 nodes as the "Nogging" and "Nogging2" tabs.
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging"), Nogging);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Bridging"), Nogging);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging2"), Nogging2);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Bridging2"), Nogging2);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CutOpenings"), CutOpenings);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "CutOpenings"), CutOpenings);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Brace"), Brace);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Brace"), Brace);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
             }
             catch { }
             try
             {
                 // The tab TAG is "VerHoleElements" while the node property is VertHolesElements.
                 // The string must match the tab TAG exactly.
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerHoleElements"), VertHolesElements);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerHoleElements"), VertHolesElements);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
             }
             catch { }
             try
             {
-                SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnStud"), DetailsOnStud);
+                SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DetailsOnStud"), DetailsOnStud);
             }
             catch { }
         }
