@@ -18,38 +18,38 @@ public class ViewConfigItem
       // blank.
       if( view != null && !string.IsNullOrWhiteSpace(viewNamePrefix + name) )
       {
-        string string_original = name;
+        string candidateName = name;
         if( tryToSetOtherNameIfFailedToSetPassedOne == true )
         {
-          string string_changed = string_original;
+          string baseName = candidateName;
           // Trailing digits are stripped so "Plan 3" retries as "Plan 1", "Plan 2" rather than
           // "Plan 31"; the Length > 1 check keeps at least one character.
-          while( string_changed.Length > 1 && char.IsDigit(string_changed[string_changed.Length - 1]) == true )
+          while( baseName.Length > 1 && char.IsDigit(baseName[baseName.Length - 1]) == true )
           {
-            string_changed = string_changed.Substring(0, string_changed.Length - 1);
+            baseName = baseName.Substring(0, baseName.Length - 1);
           }
 
           // At most 50 attempts; the loop stops early once the view reports the requested name.
-          for( int string_digit = 1; string_digit <= 50; string_digit++ )
+          for( int attempt = 1; attempt <= 50; attempt++ )
           {
             try
             {
-              view.SetViewName(viewNamePrefix + string_original);
+              view.SetViewName(viewNamePrefix + candidateName);
 
               /// Если такого имени не существует.
-              if( view.GetViewName() == viewNamePrefix + string_original )
+              if( view.GetViewName() == viewNamePrefix + candidateName )
               {
                 break;
               }
               else
               {
                 /// если уже существует, пробуем добавить пробел к имени
-                if( string_changed[string_changed.Length - 1] != ' ' )
+                if( baseName[baseName.Length - 1] != ' ' )
                 {
-                  string_changed += " ";
+                  baseName += " ";
                 }
 
-                string_original = string_changed + string_digit;
+                candidateName = baseName + attempt;
               }
             }
             /// Не удалось задать имя из за недопустимых символов.
@@ -57,7 +57,7 @@ public class ViewConfigItem
             {
               // A rejected name restarts from the untouched name plus the counter, skipping the
               // digit stripping and added space.
-              string_original = name + string_digit;
+              candidateName = name + attempt;
             }
           }
         }
@@ -74,7 +74,7 @@ public class ViewConfigItem
         }
 
         /// Если имя вида не записано в параметр, значит произошла ошибка
-        if( view.GetViewName() != viewNamePrefix + string_original )
+        if( view.GetViewName() != viewNamePrefix + candidateName )
         {
           if( addErrorsToLog == true )
           {
