@@ -74,14 +74,14 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += this.SettingsChangeed);
         _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += this.SettingsChangeed;
         // This builds the tree and runs the first refresh, which reads _sas as assigned above.
-        this.TestInit();
+        this.BuildTree();
     }
 
     /// <summary>
     /// This builds four top-level nodes and adds them to TreeNodes in this order. Each image path
     /// is a pack URI into this assembly.
     /// </summary>
-    void TestInit()
+    void BuildTree()
     {
         var smartCommonDimensioningTab = new CommonDimensioningInViewTabProvider();
         var smartDimensioningRulesTab = new DimensioningRulesTabProvider();
@@ -102,34 +102,34 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         {
             ImageResourceName = "pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png"
         };
-        var smartSmartDimensionProvider = new SmartDimensioningTabProvider();
-        var smartSmartDimensionsNode = new TreeViewNodeProvider(
+        var smartDimensionsTab = new SmartDimensioningTabProvider();
+        var smartDimensionsNode = new TreeViewNodeProvider(
             "Smart Dimensions",
-            new ObservableCollectionEx<ITreeViewTabProvider>() { smartSmartDimensionProvider }, "SmartDimensions") { ImageResourceName = "pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png" };
+            new ObservableCollectionEx<ITreeViewTabProvider>() { smartDimensionsTab }, "SmartDimensions") { ImageResourceName = "pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png" };
         TreeNodes.Add(smartDimensioningMainNode);
-        TreeNodes.Add(smartSmartDimensionsNode);
-        var smartDimensionigPriorTab = new DimensionPriorityTabProvider();
-        var smartDimensionigPriorNode = new TreeViewNodeProvider(
+        TreeNodes.Add(smartDimensionsNode);
+        var smartDimensioningPriorityTab = new DimensionPriorityTabProvider();
+        var smartDimensioningPriorityNode = new TreeViewNodeProvider(
             "Dimensioning Priority & Notes",
         new ObservableCollectionEx<ITreeViewTabProvider>()
             {
-                smartDimensionigPriorTab
+                smartDimensioningPriorityTab
             }, "DimPriority")
         {
             ImageResourceName = "pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png"
         };
-        TreeNodes.Add(smartDimensionigPriorNode);
-        var smartNotePositionigTab = new NotePositioningTabProvider();
-        var smartNotePositionigNode = new TreeViewNodeProvider(
+        TreeNodes.Add(smartDimensioningPriorityNode);
+        var smartNotePositioningTab = new NotePositioningTabProvider();
+        var smartNotePositioningNode = new TreeViewNodeProvider(
             "Note Positioning",
             new ObservableCollectionEx<ITreeViewTabProvider>()
             {
-                smartNotePositionigTab
+                smartNotePositioningTab
             }, "DimPriority")
         {
             ImageResourceName = "pack://application:,,,/BrideTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png"
         };
-        TreeNodes.Add(smartNotePositionigNode);
+        TreeNodes.Add(smartNotePositioningNode);
         // This first refresh passes no sender or args so the previews match the loaded settings
         // before any change. It must follow the last TreeNodes.Add, because only nodes already
         // present are refreshed.
@@ -144,9 +144,9 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
     {
         try
         {
-            foreach (var node_item in this.TreeNodes)
+            foreach (var node in this.TreeNodes)
             {
-                foreach (var item in node_item.TabsProvider)
+                foreach (var tab in node.TabsProvider)
                 {
                     // If one provider fails, the exception is swallowed so the other tabs still
                     // refresh.
@@ -156,9 +156,9 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
                         // named RefreshTabImages that takes the settings gets called. A provider
                         // without one is skipped, so renaming the method stops its refresh without
                         // a compile error.
-                        var type = item.GetType();
+                        var type = tab.GetType();
                         var method = type.GetMethod("RefreshTabImages");
-                        method?.Invoke(item, new object[] { SAS });
+                        method?.Invoke(tab, new object[] { SAS });
                     }
                     catch { }
                 }
