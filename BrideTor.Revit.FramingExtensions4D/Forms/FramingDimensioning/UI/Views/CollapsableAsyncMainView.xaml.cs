@@ -47,10 +47,10 @@ namespace BrideTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
         private void SetWindowSharpCorners(nint hwnd)
         {
-            var pref = DwmWindowCornerPreference.DWMWCP_DONOTROUND;
+            var cornerPreference = DwmWindowCornerPreference.DWMWCP_DONOTROUND;
             // Attribute 33 is the window corner preference; the size passed is that of the enum,
             // which is an int.
-            _ = DwmSetWindowAttribute(hwnd, 33, ref pref, sizeof(DwmWindowCornerPreference));
+            _ = DwmSetWindowAttribute(hwnd, 33, ref cornerPreference, sizeof(DwmWindowCornerPreference));
         }
 
         private void OnCloseClick(object sender, RoutedEventArgs e)
